@@ -1,0 +1,46 @@
+using UnityEngine;
+
+
+public class WaypointMob : MonoBehaviour
+{
+	public Transform rot;
+	public Transform[] waypointses;
+	public int currentRoutePointed;
+	public float rotationSpeeded;
+	public float speeded=1f;
+
+
+	void Update()
+	{
+		
+		// MoveTowards lands exactly on the target once within speeded, so equality detects
+		// arrival.
+		if(gameObject.transform.position== waypointses[currentRoutePointed].position)
+		{
+			currentRoutePointed++;
+			if(currentRoutePointed==waypointses.Length)
+				currentRoutePointed--;
+		}
+
+		// Indices 16 and up wrap to 0 before moving, so only waypoints 0 to 15 are driven to.
+		if(currentRoutePointed>=16)
+			currentRoutePointed=0;
+		
+		gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position,
+		                                                     waypointses [currentRoutePointed].position,speeded);
+		
+		
+		
+		
+		gameObject.transform.rotation = Quaternion.RotateTowards (gameObject.transform.rotation,
+		                                                          waypointses[currentRoutePointed].rotation,
+		                                                          Time.deltaTime * rotationSpeeded);
+	
+		
+		
+		
+		
+	}
+	
+	
+}
