@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Gui : MonoBehaviour
+{
+	public static int money;
+}
