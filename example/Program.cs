@@ -30,7 +30,7 @@ public class Scene
 		route.rot = new();
 		route.speed = 5;
 		route.rotationSpeed = 90;
-		mob.waypointses = Waypoints(17);
+		mob.waypoints = Waypoints(17);
 		mob.speeded = 5;
 		slud.slu = new();
 		slud.sluded = new() { name = "sluded" };

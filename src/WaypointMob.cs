@@ -4,7 +4,7 @@ using UnityEngine;
 public class WaypointMob : MonoBehaviour
 {
 	public Transform rot;
-	public Transform[] waypointses;
+	public Transform[] waypoints;
 	public int currentRoutePointed;
 	public float rotationSpeeded;
 	public float speeded=1f;
@@ -15,10 +15,10 @@ public class WaypointMob : MonoBehaviour
 		
 		// MoveTowards lands exactly on the target once within speeded, so equality detects
 		// arrival.
-		if(gameObject.transform.position== waypointses[currentRoutePointed].position)
+		if(gameObject.transform.position== waypoints[currentRoutePointed].position)
 		{
 			currentRoutePointed++;
-			if(currentRoutePointed==waypointses.Length)
+			if(currentRoutePointed==waypoints.Length)
 				currentRoutePointed--;
 		}
 
@@ -27,13 +27,13 @@ public class WaypointMob : MonoBehaviour
 			currentRoutePointed=0;
 		
 		gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position,
-		                                                     waypointses [currentRoutePointed].position,speeded);
+		                                                     waypoints [currentRoutePointed].position,speeded);
 		
 		
 		
 		
 		gameObject.transform.rotation = Quaternion.RotateTowards (gameObject.transform.rotation,
-		                                                          waypointses[currentRoutePointed].rotation,
+		                                                          waypoints[currentRoutePointed].rotation,
 		                                                          Time.deltaTime * rotationSpeeded);
 	
 		
