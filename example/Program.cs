@@ -31,7 +31,7 @@ public class Scene
 		route.speed = 5;
 		route.rotationSpeed = 90;
 		mob.waypoints = Waypoints(17);
-		mob.speeded = 5;
+		mob.speed = 5;
 		slud.slu = new();
 		slud.sluded = new() { name = "sluded" };
 		Time.deltaTime = 0.02f;

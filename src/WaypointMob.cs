@@ -7,13 +7,13 @@ public class WaypointMob : MonoBehaviour
 	public Transform[] waypoints;
 	public int currentRoutePointed;
 	public float rotationSpeeded;
-	public float speeded=1f;
+	public float speed=1f;
 
 
 	void Update()
 	{
 		
-		// MoveTowards lands exactly on the target once within speeded, so equality detects
+		// MoveTowards lands exactly on the target once within speed, so equality detects
 		// arrival.
 		if(gameObject.transform.position== waypoints[currentRoutePointed].position)
 		{
@@ -27,7 +27,7 @@ public class WaypointMob : MonoBehaviour
 			currentRoutePointed=0;
 		
 		gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position,
-		                                                     waypoints [currentRoutePointed].position,speeded);
+		                                                     waypoints [currentRoutePointed].position,speed);
 		
 		
 		
