@@ -6,7 +6,7 @@ public class WaypointMob : MonoBehaviour
 	public Transform rot;
 	public Transform[] waypoints;
 	public int currentRoutePointed;
-	public float rotationSpeeded;
+	public float rotationSpeed;
 	public float speed=1f;
 
 
@@ -34,7 +34,7 @@ public class WaypointMob : MonoBehaviour
 		
 		gameObject.transform.rotation = Quaternion.RotateTowards (gameObject.transform.rotation,
 		                                                          waypoints[currentRoutePointed].rotation,
-		                                                          Time.deltaTime * rotationSpeeded);
+		                                                          Time.deltaTime * rotationSpeed);
 	
 		
 		
